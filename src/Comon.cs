@@ -13,10 +13,10 @@ namespace FenbeTec
         public static int TestTimeleft;
         public static string operFile;
         /// <summary>
-        /// Takes only the first character of the application's base directory. On a local path that
-        /// is the drive letter. When the program runs from a UNC share it is a backslash instead.
+        /// The root of the application's base directory without its trailing separator: the drive
+        /// ("C:") on Windows, "" on Unix, so Volume + "\\image" is a folder at that root.
         /// </summary>
-        public static string Volume = AppDomain.CurrentDomain.BaseDirectory.Substring(0, 1);
+        public static string Volume = System.IO.Path.GetPathRoot(AppDomain.CurrentDomain.BaseDirectory).TrimEnd('\\', '/');
         /// <summary>
         /// These lists stay null until some screen assigns them, so readers must check for null
         /// before the exam is loaded.
@@ -47,6 +47,13 @@ namespace FenbeTec
         public static int iTerminal=-1;
         public static bool Practice=false;
         public static bool entryChoice = false;
+        public static string DefaultPath = AppDomain.CurrentDomain.BaseDirectory;
+        public static string ptmpHtmlPath = "ChoiceHtml.htm";
+
+        public class Config
+        {
+            public static string SqliteDbFileName = "JFTExam.db";
+        }
     }
 
     public class Course

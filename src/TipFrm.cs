@@ -10,6 +10,7 @@ namespace FenbeTec
 {
     public class TipFrm : BaseFrm
     {
+        public static string StaticName = "TipFrm";
         private System.ComponentModel.IContainer components = null;
         private PictureBox picNCRE;
         private Label lblShowHide;
