@@ -59,6 +59,14 @@ namespace FenbeTec
 
         public string Sign { get; set; }
 
+        /// <summary>
+        /// 类型名在前，KaoShiUI 据此找出题型按钮
+        /// </summary>
+        public override string ToString()
+        {
+            return GetType().FullName + ", Text: " + Text;
+        }
+
         private void ExamBtn_Click(object sender, EventArgs e)
         {
             if (BtnClick != null)

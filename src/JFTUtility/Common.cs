@@ -25,7 +25,8 @@ namespace JFTUtility
         {
             try
             {
-                ProcessStartInfo info = new ProcessStartInfo(lpFile, lpParameters) { UseShellExecute = false };
+                //参数按原样传给程序：Mono 按 shell 规则拆分参数，反斜杠会被当作转义符
+                ProcessStartInfo info = new ProcessStartInfo(lpFile, lpParameters == null ? null : lpParameters.Replace("\\", "\\\\")) { UseShellExecute = false };
                 if (!string.IsNullOrEmpty(lpDirectory))
                     info.WorkingDirectory = lpDirectory;
                 Process.Start(info);

@@ -100,7 +100,7 @@ namespace JFTUtility
         public static void openFolder(string path)
         {
             CreateDirectory(path);
-            Process.Start("explorer.exe", path);
+            Process.Start("explorer.exe", "\"" + path + "\"");
         }
     }
 }

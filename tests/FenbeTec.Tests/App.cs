@@ -64,6 +64,7 @@ namespace FenbeTec.Tests
             Comon.iTerminal = -1;
             Comon.entryChoice = false;
             File.Delete(Log);
+            File.Delete(Dir + "Run.ini");
             Environment.SetEnvironmentVariable("STUB_LOG", Log);
             TipFrm tip = new TipFrm("1", sign, false, paras, null);
             tip.Show();
@@ -83,6 +84,9 @@ namespace FenbeTec.Tests
                 if (f is BaseFrm)
                     ((BaseFrm)f).isCloseFrm = StateOfFormClose.Close;
                 f.Close();
+                //Mono keeps a form that closed itself in its Load among the open forms
+                if (f.IsDisposed)
+                    Call(Application.OpenForms, "Remove", f);
             }
             Application.DoEvents();
         }
