@@ -53,6 +53,7 @@ namespace FenbeTec.Tests
         public static void NewCourse(string sql = "")
         {
             CloseAll();
+            Watch();
             File.Delete(Db);
             SystemHelpLibrary.SqliteHelper.ConStr = Db;
             SystemHelpLibrary.SqliteHelper.ExecuteNonQuery(File.ReadAllText(Dir + "Schema.sql") + File.ReadAllText(Dir + "Ncre/Office/Course.sql") + sql);
@@ -72,11 +73,35 @@ namespace FenbeTec.Tests
             return tip;
         }
 
+        static Timer watchdog;
+
+        /// <summary>
+        /// Closes a dialog that no step answers, so that a test fails instead of waiting for ever.
+        /// </summary>
+        static void Watch()
+        {
+            Form seen = null;
+            watchdog = new Timer() { Interval = 3000 };
+            watchdog.Tick += (sender, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible && o.Modal);
+                if (f != null && f == seen)
+                {
+                    Error = new Exception("a dialog was left open: " + f.Text);
+                    f.DialogResult = DialogResult.Cancel;
+                }
+                seen = f;
+            };
+            watchdog.Start();
+        }
+
         /// <summary>
         /// Closes what a test left open, the way the program closes its forms.
         /// </summary>
         public static void CloseAll()
         {
+            if (watchdog != null)
+                watchdog.Dispose();
             foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
             {
                 if (f is TipFrm)
