@@ -31,8 +31,7 @@ namespace FenbeTec
                 DeFenInfo info = list.Find(o => o.ProblemTypeID == tim.ProblemTypeId);
                 if (info == null)
                 {
-                    var type = Comon.ProblemTypeS.Find(o => o.Id == tim.ProblemTypeId);
-                    info = new DeFenInfo() { ProblemTypeID = tim.ProblemTypeId, ProblemName = type == null ? tim.ProblemTypeId.ToString() : type.Name, ParentID = tim.ParentID, ParentProblemTypeID = tim.ParentProblemTypeID };
+                    info = new DeFenInfo() { ProblemTypeID = tim.ProblemTypeId, ProblemName = ProgressFrm.TypeName(tim.ProblemTypeId), ParentID = tim.ParentID, ParentProblemTypeID = tim.ParentProblemTypeID };
                     list.Add(info);
                 }
                 TiMuInfo answer = Comon.TestAnswer.Find(o => o.ResID == tim.ResID);

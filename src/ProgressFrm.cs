@@ -40,7 +40,7 @@ namespace FenbeTec
             {
                 TiMuInfo tim = Comon.UserAnswer[i];
                 bool isTarget = Comon.Target.Contains(numbers[i]);
-                lvProgress.Items.Add(new ListViewItem(new string[] { numbers[i].ToString(), JFT_ProblemTypeName(tim.ProblemTypeId), tim.isAnswered ? "已答" : "未答", isTarget ? "已标记" : "" }));
+                lvProgress.Items.Add(new ListViewItem(new string[] { numbers[i].ToString(), TypeName(tim.ProblemTypeId), tim.isAnswered ? "已答" : "未答", isTarget ? "已标记" : "" }));
                 if (tim.isAnswered)
                     answered++;
                 if (isTarget)
@@ -71,7 +71,10 @@ namespace FenbeTec
             return btn;
         }
 
-        private static string JFT_ProblemTypeName(int id)
+        /// <summary>
+        /// 题型名称，题型表中没有时为题型编号
+        /// </summary>
+        internal static string TypeName(int id)
         {
             var type = Comon.ProblemTypeS.Find(o => o.Id == id);
             return type == null ? id.ToString() : type.Name;

@@ -8,7 +8,6 @@ namespace JFTUtility
     public class Hook : IMessageFilter
     {
         private const int WM_KEYDOWN = 0x0100;
-        private const int WM_KEYUP = 0x0101;
         private const int WM_SYSKEYDOWN = 0x0104;
         private const int WM_SYSKEYUP = 0x0105;
         private static Hook instance = new Hook();
