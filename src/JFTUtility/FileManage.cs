@@ -47,12 +47,9 @@ namespace JFTUtility
             string current = null;
             foreach (string line in File.ReadAllLines(iniFile))
             {
-                string text = line.Trim();
-                if (text.StartsWith("[") && text.EndsWith("]"))
-                    current = text.Substring(1, text.Length - 2).Trim();
-                else if (current != null && string.Equals(current, section, System.StringComparison.OrdinalIgnoreCase) && text.Contains("=")
-                    && string.Equals(text.Substring(0, text.IndexOf('=')).Trim(), key, System.StringComparison.OrdinalIgnoreCase))
-                    return text.Substring(text.IndexOf('=') + 1).Trim();
+                current = SectionName(line) ?? current;
+                if (IsSame(current, section) && IsSame(KeyName(line), key))
+                    return line.Substring(line.IndexOf('=') + 1).Trim();
             }
             return defaultValue;
         }
@@ -63,35 +60,37 @@ namespace JFTUtility
         public static bool WritePrivateProfileString(string section, string key, string value, string iniFile)
         {
             List<string> lines = File.Exists(iniFile) ? new List<string>(File.ReadAllLines(iniFile)) : new List<string>();
-            int sectionLine = -1;
-            for (int i = 0; i < lines.Count; i++)
+            int sectionLine = lines.FindIndex(o => IsSame(SectionName(o), section));
+            if (sectionLine < 0)
             {
-                string text = lines[i].Trim();
-                if (text.StartsWith("[") && text.EndsWith("]"))
-                {
-                    if (sectionLine >= 0)
-                    {
-                        lines.Insert(i, key + "=" + value);
-                        sectionLine = -2;
-                        break;
-                    }
-                    if (string.Equals(text.Substring(1, text.Length - 2).Trim(), section, System.StringComparison.OrdinalIgnoreCase))
-                        sectionLine = i;
-                }
-                else if (sectionLine >= 0 && text.Contains("=")
-                    && string.Equals(text.Substring(0, text.IndexOf('=')).Trim(), key, System.StringComparison.OrdinalIgnoreCase))
-                {
-                    lines[i] = key + "=" + value;
-                    sectionLine = -2;
-                    break;
-                }
-            }
-            if (sectionLine == -1)
                 lines.Add("[" + section + "]");
-            if (sectionLine != -2)
-                lines.Add(key + "=" + value);
+                sectionLine = lines.Count - 1;
+            }
+            int i = sectionLine + 1;
+            while (i < lines.Count && SectionName(lines[i]) == null && !IsSame(KeyName(lines[i]), key))
+                i++;
+            if (i < lines.Count && SectionName(lines[i]) == null)
+                lines[i] = key + "=" + value;
+            else
+                lines.Insert(i, key + "=" + value);
             File.WriteAllLines(iniFile, lines.ToArray());
             return true;
+        }
+
+        private static string SectionName(string line)
+        {
+            line = line.Trim();
+            return line.StartsWith("[") && line.EndsWith("]") ? line.Substring(1, line.Length - 2).Trim() : null;
+        }
+
+        private static string KeyName(string line)
+        {
+            return line.Contains("=") ? line.Substring(0, line.IndexOf('=')).Trim() : null;
+        }
+
+        private static bool IsSame(string name, string wanted)
+        {
+            return name != null && string.Equals(name, wanted, System.StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
