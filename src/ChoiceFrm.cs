@@ -42,6 +42,8 @@ namespace FenbeTec
             ///目前只做单选;所以先算出单选的题目有多少;
             webBrowser1.Navigate(Comon.DefaultPath + Comon.ptmpHtmlPath);
             MaxWindows();
+            // Mono stacks the docked pictureBox1 over these three buttons, where clicks never reach them.
+            btnHelp.BringToFront(); btnProgress.BringToFront(); btnSave.BringToFront();
             //题型配置
             List<TiMuInfo> timus = Comon.UserAnswer.FindAll(o => o.ProblemTypeId == 1);
             int x = 0, y = 0;

@@ -253,9 +253,8 @@ namespace FenbeTec
             InitializeComponent();
 
 
-            // 60 * 120 = 7200 seconds, matching the designer's "120:00". The count lives in this
-            // closure, not in Comon.TestTimeleft, so the value loaded from the exam record does
-            // not change it.
+            // 60 * 120 = 7200 seconds, matching the designer's "120:00". This constructor loads no
+            // exam, so it counts its own closure.
             int TestTimeleft = 60 * 120;
             timer1.Interval = 1 * 1000;  //1000ms
             timer1.Tick += (sender, args) =>
@@ -292,19 +291,18 @@ namespace FenbeTec
             InitializeComponent();
 
 
-            int TestTimeleft = 60 * 120;
             timer1.Interval = 1 * 1000;  //1000ms
             timer1.Tick += (sender, args) =>
                 {
-                    TestTimeleft--;
-                    lblTime.Text = string.Format("{0}:{1}", TestTimeleft / 60, TestTimeleft % 60);
+                    Comon.TestTimeleft--;
+                    lblTime.Text = string.Format("{0}:{1}", Comon.TestTimeleft / 60, Comon.TestTimeleft % 60);
                     SetTime.OnTimeChange(lblTime.Text);
 
-                    if (TestTimeleft == 300)
+                    if (Comon.TestTimeleft == 300)
                     {
                         MessageBox.Show(this, "è¯•ç€ç»“æŸå‰äº”åˆ†é’Ÿï¼Œè¯·å¸„ç”Ÿæžšæ—¶é—´ï¼Œæ³¨æ„ä¿å­˜ä½œç­”ï¼", "æç¤º");
                     }
-                    if (TestTimeleft <= 0)
+                    if (Comon.TestTimeleft <= 0)
                     {
                         timer1.Enabled = false;
                         lblSubmit_Click(null, null);

@@ -1,6 +1,6 @@
 -- 示例课程 Office，考试号 1：Word、Excel、PPT 各一题，另有一组三道单选题
 INSERT INTO Course VALUES ('计算机应用基础', 'default.css');
-INSERT INTO JFT_Exam VALUES ('1', 120);
+INSERT INTO JFT_Exam VALUES ('1', 7200);
 INSERT INTO JFT_ProblemType VALUES (1, '单选题'), (241, 'Word文件操作'), (242, 'Excel文件操作'), (243, 'PPT文件操作');
 INSERT INTO JFT_Match VALUES ('1', 241, 1), ('1', 242, 1), ('1', 243, 1);
 INSERT INTO JFT_Problem VALUES

@@ -10,7 +10,7 @@ namespace SystemHelpLibrary.Model
     public class JFT_Exam
     {
         /// <summary>
-        /// 考试时长（分钟）
+        /// 考试时长（秒）
         /// </summary>
         public int Time;
     }

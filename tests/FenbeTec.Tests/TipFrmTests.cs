@@ -14,7 +14,7 @@ namespace FenbeTec.Tests
         {
             TipFrm tip = Start();
             Assert.Equal("计算机应用基础", Comon.CurrentCourse.Name);
-            Assert.Equal(120, Comon.TestTimeleft);
+            Assert.Equal(7200, Comon.TestTimeleft);
             Assert.True(File.Exists(Comon.Volume + "\\image\\dWp6GuM7TX.doc"));
             Assert.True(Directory.Exists(Dir + "file"));
             Assert.True(Form<KaoShiUI>().Visible);
@@ -45,12 +45,12 @@ namespace FenbeTec.Tests
         [Fact]
         public void CountdownRunsAndChoiceFrmFollows()
         {
-            TipFrm tip = Start();
+            TipFrm tip = Start("UPDATE JFT_Exam SET Time = 1800;");
             Click(Get<Label>(Form<KaoShiUI>(), "lblRun"));
             Label time = Get<Label>(tip, "lblTime");
             Pump(() => time.Text != "120:00");
-            Assert.Equal("119:59", time.Text);
-            Assert.Equal("119:59", Get<Label>(Form<ChoiceFrm>(), "lblTime").Text);
+            Assert.Equal("29:59", time.Text);
+            Assert.Equal("29:59", Get<Label>(Form<ChoiceFrm>(), "lblTime").Text);
         }
 
         [Fact]
@@ -59,11 +59,11 @@ namespace FenbeTec.Tests
             TipFrm tip = Start();
             Timer timer = (Timer)Field(tip, "timer1");
             EventHandler tick = (EventHandler)Field(timer, "Tick");
-            tick.Target.GetType().GetField("TestTimeleft").SetValue(tick.Target, 301);
+            Comon.TestTimeleft = 301;
             Form box = Modal(() => tick(timer, EventArgs.Empty), Box(DialogResult.OK)).Single();
             Assert.Contains("5:0", Get<Label>(tip, "lblTime").Text);
             Assert.NotEmpty(MessageText(box));
-            tick.Target.GetType().GetField("TestTimeleft").SetValue(tick.Target, 1);
+            Comon.TestTimeleft = 1;
             Assert.Single(Modal(() => tick(timer, EventArgs.Empty), Press<ProgressFrm>("继续答题")));
             Assert.False(timer.Enabled);
             Assert.True(Form<KaoShiUI>().Visible);
