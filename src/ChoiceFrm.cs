@@ -404,6 +404,7 @@ namespace FenbeTec
         private void ChoiceFrm_FormClosed(object sender, FormClosedEventArgs e)
         {
             JFTUtility.Hook.Instance().UnHook();
+            SetTime.SetTimeEvent -= new SetTime.SetTimeEventHandler(SetTime_SetTimeEvent);
         }
 
         /// <summary>
@@ -469,6 +470,10 @@ namespace FenbeTec
                 tempEnt.IfRight = false;
                 tempEnt.Wrongs += 1;
             }
+            // The cached entry follows what is saved, so the next answer counts on from it.
+            tempRecord.Totals = tempEnt.Totals;
+            tempRecord.IfRight = tempEnt.IfRight;
+            tempRecord.Wrongs = tempEnt.Wrongs;
 
             SystemHelpLibrary.BLL.JFT_Record bllRecord = new SystemHelpLibrary.BLL.JFT_Record();
             // Updates if a row exists for this question and exam, otherwise inserts one.
@@ -530,6 +535,7 @@ namespace FenbeTec
             else
             {
                 reMen.MemoryStep += 1;
+                tempMem.MemoryStep = reMen.MemoryStep;
             }
 
             SystemHelpLibrary.BLL.JFT_Memory bllRemeN

@@ -46,8 +46,8 @@ namespace FenbeTec
 
             var TempList = new SystemHelpLibrary.BLL.JFT_Match().Select();
             var GetResult = TempList.FindAll(o => o.ExamNumber == Comon.ExamNumber);
-            //初始化匹配条件
-            string sParm = "";
+            //初始化匹配条件；没有匹配行时不加限制
+            string sParm = "1=1";
             if (GetResult.Count > 0)
             {
                 sParm = "1=1 and ";
@@ -170,6 +170,12 @@ namespace FenbeTec
                 {
                     this.lblRun.Text = "退出考试";
                 }
+                return;
+            }
+            // An exam without rows of this type has no task page, so the choice page is shown.
+            if (drs.Length == 0)
+            {
+                Exam_Click(new ExamBtn() { Name = "btnChoice" }, null);
                 return;
             }
             this.pTopRight.Visible = true;
@@ -306,7 +312,9 @@ namespace FenbeTec
             HtmlElement obj = (HtmlElement)sender;
             string ElementValue = obj.OuterHtml;
             // This takes the value of the first class="..." in the element's outer HTML. If that
-            // is not one of title_1..title_4, isAdd stays false and imgShow stays null.
+            // is not one of title_1..title_4, isAdd stays false and imgShow stays null. The class
+            // is switched too ("className" is how SetAttribute names it), so the next click reads
+            // the new state.
             string InnerClass = ElementValue.Substring(ElementValue.IndexOf("class=\"") + "class=\"".Length);
             InnerClass = InnerClass.Substring(0, InnerClass.IndexOf("\""));
             bool isAdd = false;
@@ -315,22 +323,26 @@ namespace FenbeTec
             {
                 case "title_1":
                     obj.Style = obj.Style.Replace(InnerClass, "title_2");
+                    obj.SetAttribute("className", "title_2");
                     imgShow = FenbeTec.Properties.Resources.RBRING;
                     isAdd = true;
                     break;
                 case "title_2":
                     isAdd = false;
                     obj.Style = obj.Style.Replace(InnerClass, "title_1");
+                    obj.SetAttribute("className", "title_1");
                     imgShow = FenbeTec.Properties.Resources.B;
                     break;
                 case "title_3":
                     isAdd = true;
                     obj.Style = obj.Style.Replace(InnerClass, "title_4");
+                    obj.SetAttribute("className", "title_4");
                     imgShow = FenbeTec.Properties.Resources.RGRING;
                     break;
                 case "title_4":
                     isAdd = false;
                     obj.Style = obj.Style.Replace(InnerClass, "title_3");
+                    obj.SetAttribute("className", "title_3");
                     imgShow = FenbeTec.Properties.Resources.G;
                     break;
             }
@@ -429,9 +441,9 @@ namespace FenbeTec
 
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(this, ex.Message, "系统提示");
             }
         }
 

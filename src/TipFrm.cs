@@ -272,8 +272,7 @@ namespace FenbeTec
                     MessageBox.Show(this, "è¯•ç€ç»“æŸå‰äº”åˆ†é’Ÿï¼Œè¯·å¸„ç”Ÿæžšæ—¶é—´ï¼Œæ³¨æ„ä¿å­˜ä½œç­”ï¼", "æç¤º");
                 }
                 // At zero the timer stops first, so the submit path cannot be re-entered by later
-                // ticks. If the progress dialog in submit is cancelled, the countdown stays
-                // stopped.
+                // ticks. The submit then goes on even if its progress dialog is cancelled.
                 if (TestTimeleft <= 0)
                 {
                     timer1.Enabled = false;
@@ -442,12 +441,18 @@ namespace FenbeTec
         private void lblSubmit_Click(object sender, EventArgs e)
         {
 
-            // Cancelling the confirm dialog leaves everything open. A timed-out submit arrives
-            // here with null arguments.
-            if (new ProgressFrm(2).ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
-                return;
-
+            // The countdown pauses while the confirm dialog is open, so it cannot submit again
+            // under it. Cancelling leaves everything open and the countdown running again. A
+            // timed-out submit arrives here with null arguments and submits whatever the answer.
             timer1.Enabled = false;
+            using (ProgressFrm confirm = new ProgressFrm(2))
+            {
+                if (confirm.ShowDialog() == System.Windows.Forms.DialogResult.Cancel && sender != null)
+                {
+                    timer1.Enabled = true;
+                    return;
+                }
+            }
             DialogResult result = MessageBox.Show(this, "æ˜¯å¦æŸ¥çœ‹ç­”æ¡ˆå’Œè§£æžè¿›è¡Œè‡ªæˆ‘è¯„åˆ†ï¼Ÿ", "æç¤º", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             ChoiceFrm ChoiceFrm = (ChoiceFrm)Application.OpenForms["ChoiceFrm"];
             if (ChoiceFrm != null)
@@ -475,7 +480,8 @@ namespace FenbeTec
 
         private void lblProgress_Click(object sender, EventArgs e)
         {
-            new ProgressFrm(1).ShowDialog();
+            using (ProgressFrm progress = new ProgressFrm(1))
+                progress.ShowDialog();
         }
 
         public override void BaseFrm_MouseDown(object sender, MouseEventArgs e)
@@ -496,6 +502,7 @@ namespace FenbeTec
             s.Arguments = AppDomain.CurrentDomain.BaseDirectory + path;
             p.StartInfo = s;
             p.Start();
+            p.Dispose();
         }
 
         private void TipFrm_FormClosed(object sender, FormClosedEventArgs e)

@@ -192,6 +192,8 @@ namespace Mono.WebKit
         public string GetAttribute(string name) => A(name)?.Groups["v"].Value ?? "";
         public void SetAttribute(string name, string value)
         {
+            // As in Internet Explorer, "className" names the class attribute.
+            if (name == "className") name = "class";
             var m = A(name);
             string q = "\"" + value + "\"";
             if (m == null) S = S.Insert(S.Length - (S.EndsWith("/>") ? 2 : 1), " " + name + "=" + q);

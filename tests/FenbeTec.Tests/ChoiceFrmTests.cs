@@ -125,9 +125,14 @@ namespace FenbeTec.Tests
             Comon.UserAnswer[3].Answers = "A";
             Call(choice, "AddRecorder", "11");
             Call(choice, "AddMem", "11");
-            Assert.Equal(new object[] { 1L, 1L, 0L }, Query("SELECT Totals, IfRight, Wrongs FROM JFT_Record WHERE ResId = 11").Rows[0].ItemArray);
+            Assert.Equal(new object[] { 2L, 1L, 1L }, Query("SELECT Totals, IfRight, Wrongs FROM JFT_Record WHERE ResId = 11").Rows[0].ItemArray);
             Assert.Equal(1, Query("SELECT * FROM JFT_Record").Rows.Count);
             Assert.Equal(1L, Query("SELECT MemoryStep FROM JFT_Memory WHERE ResId = 11").Rows[0][0]);
+            Comon.UserAnswer[3].Answers = "C";
+            Call(choice, "AddRecorder", "11");
+            Call(choice, "AddMem", "11");
+            Assert.Equal(new object[] { 3L, 0L, 2L }, Query("SELECT Totals, IfRight, Wrongs FROM JFT_Record WHERE ResId = 11").Rows[0].ItemArray);
+            Assert.Equal(2L, Query("SELECT MemoryStep FROM JFT_Memory WHERE ResId = 11").Rows[0][0]);
         }
     }
 }

@@ -39,6 +39,8 @@ namespace FenbeTec.Tests
             Start("INSERT INTO JFT_Problem VALUES (4, 1, 242, 2, 0, '', 20, ''), (5, 2, 241, 1, 0, '', 20, ''), (6, 1, 1, 1, 0, 'A', 2, '');"
                 + "INSERT INTO JFT_Match VALUES ('2', 242, 2);");
             Assert.Equal(new[] { 1, 2, 3, 10 }, ExamResIds());
+            Start("DELETE FROM JFT_Match;");
+            Assert.Equal(new[] { 1, 2, 3, 10 }, ExamResIds());
         }
 
         [Fact]
@@ -47,6 +49,13 @@ namespace FenbeTec.Tests
             Start();
             KaoShiUI kao = Form<KaoShiUI>();
             Label no = Get<Label>(kao, "lblNo");
+            HtmlElement prob = Get<WebBrowser>(kao, "webBrowser1").Document.GetElementById("prob");
+            prob.RaiseEvent("onclick");
+            Assert.Contains("class=\"title_2\"", prob.OuterHtml);
+            Assert.Equal(new[] { 0 }, Comon.Target);
+            prob.RaiseEvent("onclick");
+            Assert.Contains("class=\"title_1\"", prob.OuterHtml);
+            Assert.Empty(Comon.Target);
             Click(Get<ExamBtn>(kao, "btnWord"));
             Assert.Equal("41", no.Text);
             Assert.Equal(200, Grey(no.Image));
@@ -66,6 +75,12 @@ namespace FenbeTec.Tests
             Assert.Equal("43", no.Text);
             Assert.Equal(212, Grey(no.Image));
             Click(Get<ExamBtn>(kao, "btnChoice"));
+            Assert.False(Get<Panel>(kao, "pUnder").Visible);
+            Assert.Equal("题型选择", Get<Label>(kao, "lblRun").Text);
+            Start("DELETE FROM JFT_Problem WHERE ttype = 243;");
+            kao = Form<KaoShiUI>();
+            Click(Get<ExamBtn>(kao, "btnWord"));
+            Click(Get<ExamBtn>(kao, "btnPPT"));
             Assert.False(Get<Panel>(kao, "pUnder").Visible);
             Assert.Equal("题型选择", Get<Label>(kao, "lblRun").Text);
         }

@@ -24,7 +24,15 @@ namespace FenbeTec.Tests
             Comon.UserAnswer[4].isAnswered = true;
             Comon.UserAnswer[4].Answers = "C";
             Label submit = Get<Label>(tip, "lblSubmit");
-            Modal(() => Click(submit), Press<ProgressFrm>("继续答题"));
+            Timer timer = (Timer)Field(tip, "timer1");
+            bool paused = false;
+            Modal(() => Click(submit), Dialog<ProgressFrm>(f =>
+            {
+                paused = !timer.Enabled;
+                Press<ProgressFrm>("继续答题").Act(f);
+            }));
+            Assert.True(paused);
+            Assert.True(timer.Enabled);
             Assert.NotNull(Form<ChoiceFrm>());
             Form box = Modal(() => Click(submit), Press<ProgressFrm>("交卷"), Box(DialogResult.Yes))[1];
             Assert.StartsWith("æ˜¯å¦æŸ¥çœ‹ç­”æ¡ˆ", MessageText(box));

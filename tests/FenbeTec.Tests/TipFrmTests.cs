@@ -64,9 +64,10 @@ namespace FenbeTec.Tests
             Assert.Contains("5:0", Get<Label>(tip, "lblTime").Text);
             Assert.NotEmpty(MessageText(box));
             Comon.TestTimeleft = 1;
-            Assert.Single(Modal(() => tick(timer, EventArgs.Empty), Press<ProgressFrm>("继续答题")));
+            Assert.Equal(2, Modal(() => tick(timer, EventArgs.Empty), Press<ProgressFrm>("继续答题"), Box(DialogResult.No)).Count);
             Assert.False(timer.Enabled);
-            Assert.True(Form<KaoShiUI>().Visible);
+            Assert.True(tip.IsDisposed);
+            Assert.Null(Form<KaoShiUI>());
         }
 
         [Fact]
@@ -112,12 +113,18 @@ namespace FenbeTec.Tests
             Comon.UserAnswer[3].isAnswered = true;
             Comon.Target.Add(2);
             Comon.Target.Add(42);
-            ProgressFrm progress = (ProgressFrm)Modal(() => Click(Get<Label>(tip, "lblProgress")), Press<ProgressFrm>("关闭")).Single();
-            ListView list = progress.Controls.OfType<ListView>().Single();
+            ListView list = null;
+            string[] labels = null;
+            Assert.Single(Modal(() => Click(Get<Label>(tip, "lblProgress")), Dialog<ProgressFrm>(f =>
+            {
+                list = f.Controls.OfType<ListView>().Single();
+                labels = f.Controls.OfType<Label>().Select(l => l.Text).ToArray();
+                Press<ProgressFrm>("关闭").Act(f);
+            })));
             Assert.Equal(new[] { "41", "42", "43", "1", "2", "3" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
             Assert.Equal(new[] { "42", "Excel文件操作", "未答", "已标记" }, list.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
             Assert.Equal(new[] { "1", "单选题", "已答", "" }, list.Items[3].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
-            Assert.Contains("共 6 题，已答 1 题，未答 5 题，标记 2 题", progress.Controls.OfType<Label>().Select(l => l.Text));
+            Assert.Contains("共 6 题，已答 1 题，未答 5 题，标记 2 题", labels);
         }
     }
 }
