@@ -27,7 +27,7 @@ namespace FenbeTec
 
         private string Paras = "";
         Timer timer1;
-        private Timer t1 = new Timer();
+        private Timer unpackTimer = new Timer();
 
 
         public KaoShiUI operModel;
@@ -335,10 +335,10 @@ namespace FenbeTec
             // This is a one-shot timer started in Load, so the unpacking runs after the form
             // starts rather than inside the constructor. It stops itself before working so a slow
             // extraction is not repeated by further ticks.
-            t1.Interval = 10;
-            t1.Tick += new EventHandler((sender, e) =>
+            unpackTimer.Interval = 10;
+            unpackTimer.Tick += new EventHandler((sender, e) =>
             {
-                t1.Stop();
+                unpackTimer.Stop();
 
                 // Both folders are deleted and recreated before filling, so files from a previous
                 // exam never mix with this one.
@@ -356,7 +356,7 @@ namespace FenbeTec
 
         private void TipFrm_Load(object sender, EventArgs e)
         {
-            t1.Start();
+            unpackTimer.Start();
             // A practice instance whose Paras is not "Show" closes itself straight away with the
             // Exit state. The one-shot unpack timer has already been started by then.
             if (Paras != "Show" && Comon.Practice)
@@ -380,7 +380,7 @@ namespace FenbeTec
             }
 
 
-            //è®¾å®šä½ç½®
+            //设定位置
             this.Location = new Point(0, 0);
             this.Size = new Size(SystemInformation.WorkingArea.Width, this.Height);
 

@@ -69,7 +69,7 @@ namespace FenbeTec.Tests
             Environment.SetEnvironmentVariable("STUB_LOG", Log);
             TipFrm tip = new TipFrm("1", sign, false, paras, null);
             tip.Show();
-            Pump(() => !((Timer)Field(tip, "t1")).Enabled && (paras != "Show" || Form<KaoShiUI>() != null));
+            Pump(() => !((Timer)Field(tip, "unpackTimer")).Enabled && (paras != "Show" || Form<KaoShiUI>() != null));
             return tip;
         }
 
