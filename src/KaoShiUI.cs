@@ -470,23 +470,22 @@ namespace FenbeTec
         private void btnRecorde_Click(object sender, EventArgs e)
         {
             // Notes are opened for the first answer entry of the current type.
-            TiMuInfo tim = Comon.UserAnswer.Find(o => o.ProblemTypeId == Convert.ToInt32(this.ProbType));
-            new SystemControls.Common.BijiFrame(tim.ResID.ToString()).ShowDialog();
+            TiMuInfo tim = Comon.UserAnswer.Find(o => o.ProblemTypeId == this.ProbType);
+            new SystemControls.Common.BijiFrame(tim.ResID).ShowDialog();
         }
 
         private void btnCuoti_Click(object sender, EventArgs e)
         {
-            TiMuInfo tim = Comon.UserAnswer.Find(o => o.ProblemTypeId == Convert.ToInt32(this.ProbType));
-            new SystemControls.Common.ProblemSyn(tim.ResID.ToString(), Comon.CurrentCourse.Sign).ShowDialog();
+            TiMuInfo tim = Comon.UserAnswer.Find(o => o.ProblemTypeId == this.ProbType);
+            new SystemControls.Common.ProblemSyn(tim.ResID, Comon.CurrentCourse.Sign).ShowDialog();
         }
 
 
         private void OnlineToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var lists = Comon.UserAnswer.FindAll(o => o.ProblemTypeId == Convert.ToInt32(ProbType));
             int courseId = Convert.ToInt32(JFTUtility.StringTest.RemoveNotNumber(Comon.ExamNumber));
             // Type maps 241, 242 and 243 to 1, 2 and 3.
-            string strUrl = "http://127.0.0.1:4321/BodyFrame.aspx?CourseId=" + courseId + "&Type=" + (Convert.ToInt32(ProbType) - 240) + "&VolumeName=实操演示";
+            string strUrl = "http://127.0.0.1:4321/BodyFrame.aspx?CourseId=" + courseId + "&Type=" + (ProbType - 240) + "&VolumeName=实操演示";
             try
             {
                 JFTUtility.Common.RunIE(strUrl);
