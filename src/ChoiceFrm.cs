@@ -65,7 +65,7 @@ namespace FenbeTec
                 // Card text is the 1-based position and Tag is the ResID. Current and FindLab rely
                 // on this mapping.
                 lab.SetText = (i + 1).ToString();
-                lab.Tag = timus[i].ResID.ToString();
+                lab.Tag = timus[i].ResID;
                 lab.btnClick += new EventHandler(Card_Click);
                 pDatika.Controls.Add(lab);
                 x += 36;
@@ -83,22 +83,22 @@ namespace FenbeTec
         }
         void ReadQuestion(string ResId, string Text)
         { 
-            string questionId = "";
+            string styleParam = "";
             if (Comon.UserAnswer.Find(o=>o.ResID == ResId).isAnswered)
             {
                 // The same not-found-is-0 rule applies here. For example, if Target is {3, 7},
                 // card 7 gets "RB" or "RS" and card 5 gets "B" or "S".
-                questionId = Comon.Target.Find(o => o == int.Parse(Text)) == 0 ? "B" : "RB";
+                styleParam = Comon.Target.Find(o => o == int.Parse(Text)) == 0 ? "B" : "RB";
             }
             else
             {
-                questionId = Comon.Target.Find(o => o == int.Parse(Text)) == 0 ? "S" : "RS";
+                styleParam = Comon.Target.Find(o => o == int.Parse(Text)) == 0 ? "S" : "RS";
             }
 
             // Uses the first row returned for the ResId. The page is rewritten in place, and the
             // stored answer and marker code are passed so the selection and flag reappear.
             DataTable dt_exam = new SystemHelpLibrary.BLL.JFT_Problem().GetProblemById(ResId);
-            string str = htmlModel.Create(dt_exam.Rows[0], Current, Comon.UserAnswer.Find(o=>o.ResID ==ResId).Answers, questionId);
+            string str = htmlModel.Create(dt_exam.Rows[0], Current, Comon.UserAnswer.Find(o=>o.ResID ==ResId).Answers, styleParam);
             //更改标签
             webBrowser1.Document.Write(str);
             this.webBrowser1.Refresh();
@@ -255,10 +255,10 @@ namespace FenbeTec
         void ProbNoClick(object sender, HtmlElementEventArgs e)
         {
             HtmlElement obj = (HtmlElement)sender;
-            string stryleVal = obj.OuterHtml;
-            string styleValue = stryleVal.Substring(stryleVal.IndexOf("style=") + "style=".Length);
+            string outerHtml = obj.OuterHtml;
+            string styleValue = outerHtml.Substring(outerHtml.IndexOf("style=") + "style=".Length);
             styleValue = styleValue.Substring(0,styleValue.IndexOf("onclick"));
-            bool b = false;
+            bool isAdd = false;
             Image img = null;
             switch (styleValue)
             {
@@ -266,20 +266,20 @@ namespace FenbeTec
                 case "S":                    
                     obj.Style =obj.Style.Replace(styleValue, "RS");
                     img = Resources.RBRING;
-                    b = true;
+                    isAdd = true;
                     break;
                 case "RS":                    
-                    b = false;
+                    isAdd = false;
                     obj.Style = obj.Style.Replace(styleValue, "S");
                     img = Resources.B;
                     break;
                 case "B":                    
-                    b = true;
+                    isAdd = true;
                     obj.Style = obj.Style.Replace(styleValue, "RB");
                     img = Resources.RGRING;
                     break;
                 case "RB":                    
-                    b = false;
+                    isAdd = false;
                     obj.Style = obj.Style.Replace(styleValue, "B");
                     img = Resources.G;
                     break;
@@ -287,7 +287,7 @@ namespace FenbeTec
             // Target holds flagged card numbers. Find returns 0 when the number is absent, so i is
             // either the number itself or 0. This works only because card numbers start at 1.
             int i = Comon.Target.Find(o => o == int.Parse(obj.InnerHtml));
-            if (b)
+            if (isAdd)
             {
                 ///添加
                 Comon.Target.Add(int.Parse(obj.InnerHtml));
@@ -305,16 +305,16 @@ namespace FenbeTec
         {
 
             HtmlElement obj = (HtmlElement)sender;
-            string stryleVal = obj.OuterHtml;
+            string outerHtml = obj.OuterHtml;
             // The chosen answer is the text inside the clicked input's first value="..."
             // attribute. It is stored as the user's answer and later compared as a string with the
             // correct answer.
-            string styleValue = stryleVal.Substring(stryleVal.IndexOf("value=\"") + "value=\"".Length);
-            styleValue = styleValue.Substring(0, styleValue.IndexOf("\""));
+            string answerValue = outerHtml.Substring(outerHtml.IndexOf("value=\"") + "value=\"".Length);
+            answerValue = answerValue.Substring(0, answerValue.IndexOf("\""));
             BtnCard lab = FindLab(Current.ToString());
             //放置用户属性值:
             TiMuInfo value = Comon.UserAnswer.Find(o=>o.ResID == lab.Tag.ToString());
-            value.Answers = styleValue;
+            value.Answers = answerValue;
             value.isAnswered = true;
             //修改题号样式;
             lab.IsAnswered = true;
@@ -416,7 +416,7 @@ namespace FenbeTec
             // The first record read for a ResId is cached in ListRecord. Later clicks in this
             // session start from that cached entry, not from a fresh read.
             JFT_Record entMod = new SystemHelpLibrary.BLL.JFT_Record().GetModelByIdAndExamNumber(ResId, Comon.ExamNumber);
-            JFT_Record tempRecord = new JFT_Record();
+            JFT_Record tempRecord;
             if (entMod != null)
             {
                 //就更新
@@ -487,7 +487,7 @@ namespace FenbeTec
         void AddMem(string ResId)
         {
             JFT_Memory memModel = new SystemHelpLibrary.BLL.JFT_Memory().GetModel(ResId);
-            JFT_Memory tempMem = new JFT_Memory();
+            JFT_Memory tempMem;
             if (memModel != null)
             {
                 //就更新
@@ -515,9 +515,7 @@ namespace FenbeTec
                 }
             }
             //建立副本
-            JFT_Memory reMen
-
-                = new JFT_Memory()
+            JFT_Memory reMem = new JFT_Memory()
                 {
                     ResId = tempMem.ResId,
                     AddTime = tempMem.AddTime,
@@ -534,19 +532,17 @@ namespace FenbeTec
             }
             else
             {
-                reMen.MemoryStep += 1;
-                tempMem.MemoryStep = reMen.MemoryStep;
+                reMem.MemoryStep += 1;
+                tempMem.MemoryStep = reMem.MemoryStep;
             }
 
-            SystemHelpLibrary.BLL.JFT_Memory bllRemeN
-                = new SystemHelpLibrary.BLL.JFT_Memory();
-            if (bllRemeN.Exists(ResId))
+            SystemHelpLibrary.BLL.JFT_Memory bllMemory = new SystemHelpLibrary.BLL.JFT_Memory();
+            if (bllMemory.Exists(ResId))
             {
-                bllRemeN.update(reMen);
+                bllMemory.update(reMem);
             }
             else
-                bllRemeN.Insert(reMen
-            );
+                bllMemory.Insert(reMem);
         }
 
         private void btnBiji_Click(object sender, EventArgs e)
