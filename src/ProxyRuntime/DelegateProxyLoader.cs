@@ -12,20 +12,20 @@ namespace ProxyRuntime
     {
         internal static Module TargetModule;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void BindDelegates(int typemdt)
+        internal static void BindDelegates(int typeRow)
         {
-            // 0x2000000 is the TypeDef table tag, so typemdt is a row number. For example, 5 gives
+            // 0x2000000 is the TypeDef table tag, so typeRow is a row number. For example, 5 gives
             // token 0x02000005.
-            Type type = DelegateProxyLoader.TargetModule.ResolveType((int)(0x2000000L + typemdt));
+            Type type = DelegateProxyLoader.TargetModule.ResolveType((int)(0x2000000L + typeRow));
             foreach (FieldInfo field in type.GetFields())
             {
                 // The field's whole token, including its 0x04 table tag, is added. For example,
                 // 0x04000003 gives 0x0A000003, a MemberRef token. Each field therefore needs a
                 // matching method entry.
-                MethodInfo methodHandle = (MethodInfo)DelegateProxyLoader.TargetModule.ResolveMethod((int)(0x6000000L + field.MetadataToken));
+                MethodInfo method = (MethodInfo)DelegateProxyLoader.TargetModule.ResolveMethod((int)(0x6000000L + field.MetadataToken));
                 // Each field is static, and each target method must match the delegate signature
                 // of type.
-                field.SetValue(null, (MulticastDelegate)Delegate.CreateDelegate(type, methodHandle));
+                field.SetValue(null, Delegate.CreateDelegate(type, method));
             }
         }
 
